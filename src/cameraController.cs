@@ -97,11 +97,9 @@ public class cameraController : MonoBehaviour
 
     }
 
-    /// <summary>
-    /// Unlike the other views, this one does not switch RccCam off.
-    /// </summary>
     public void UpCam()
     {
+        RccCam.SetActive(false);
         upCam.SetActive(true);
         left.SetActive(false);
         right.SetActive(false);

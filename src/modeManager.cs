@@ -22,6 +22,7 @@ public class modeManager : MonoBehaviour
 
     public void careerMode()
     {
+        PlayerPrefs.SetInt("mode", 1);
         Application.LoadLevel("levelSelection");
     }
 
@@ -30,6 +31,7 @@ public class modeManager : MonoBehaviour
         Debug.Log("freeMode");
         // Level 10 marks free mode: it has no timer text and no level-specific collections.
         PlayerPositionManager.currentLevel = 10;
+        PlayerPrefs.SetInt("mode", 2);
         Application.LoadLevel("loading");
     }
 

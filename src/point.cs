@@ -18,10 +18,10 @@ public class point : MonoBehaviour
 
     void OnTriggerEnter(Collider col)
     {
-        // Counts any collider that enters, not just the player.
-        RingCollectionOfLevels.count++;
+        // Only the player collects a ring.
         if (col.CompareTag("Player"))
         {
+            RingCollectionOfLevels.count++;
             // Shows the next ring in the chain and removes this one.
             nextPoint.SetActive(true);
             Destroy(gameObject);
