@@ -20,7 +20,6 @@ namespace UnityEngine.SceneManagement
         {
             foreach (var g in GameObject.all.ToList()) Object.Destroy(g);
             active = new Scene { name = sceneName };
-            Debug.Log("Scene loaded: " + sceneName);
         }
     }
 }
