@@ -20,10 +20,11 @@ namespace UnityEngine
         public static T FindObjectOfType<T>() where T : Object =>
             GameObject.all.Where(g => g.activeSelf).SelectMany(g => g.components).OfType<T>().FirstOrDefault();
 
-        /// <summary>Removes the object or component at once; null is ignored.</summary>
+        /// <summary>Removes the object or component at the end of the running frame, or at once between frames; null is ignored.</summary>
         public static void Destroy(Object obj)
         {
-            if (obj is GameObject g)
+            if (Host.running) Host.doomed.Add(obj);
+            else if (obj is GameObject g)
             {
                 g.destroyed = true;
                 GameObject.all.Remove(g);
@@ -183,13 +184,27 @@ namespace UnityEngine
         internal class Pending { public MonoBehaviour target; public string method; public double due; public IEnumerator routine; }
         internal static readonly List<Pending> invokes = new List<Pending>();
         internal static readonly List<Pending> coroutines = new List<Pending>();
+        internal static readonly List<Object> doomed = new List<Object>();
         internal static double now;
+        internal static bool running;
 
         /// <summary>One frame of step seconds: Starts, Updates, coroutines, then the Invokes whose time has come.</summary>
         public static void RunFrame(float step)
         {
             Time.deltaTime = step * Time.timeScale;
             now += Time.deltaTime;
+            running = true;
+            try { Frame(); }
+            finally
+            {
+                running = false;
+                foreach (var obj in doomed.ToList()) Object.Destroy(obj);
+                doomed.Clear();
+            }
+        }
+
+        static void Frame()
+        {
             var waiting = coroutines.ToList();
             var live = GameObject.all.Where(g => g.activeSelf).SelectMany(g => g.components).OfType<MonoBehaviour>()
                 .Where(m => m.enabled).ToList();
