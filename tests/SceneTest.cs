@@ -33,6 +33,8 @@ public abstract class SceneTest
         return manager;
     }
 
+    protected static GameObject[] Objects(int count) => System.Array.ConvertAll(new int[count], i => Obj("item"));
+
     /// <summary>Runs frames of 0.02 s for the given seconds.</summary>
     protected static void Run(float seconds)
     {
