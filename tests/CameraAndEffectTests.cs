@@ -90,13 +90,8 @@ public class CameraAndEffectTests : SceneTest
         Assert.False(stair.activeSelf);
         Assert.Equal(90f, star.transform.eulerAngles.y, 1);
         Assert.Equal(350f, turntable.transform.eulerAngles.y, 1);
-        Run(1.9f);
-        Assert.True(shown.Helper.activeSelf);
-        Run(0.2f);
-        Assert.False(shown.Helper.activeSelf);
-        Assert.True(hint);
-        Run(2);
-        Assert.False(hint);
+        After(2, () => !shown.Helper.activeSelf);
+        After(2, () => !hint);
         star.gameObject.SendMessage("OnTriggerEnter", Player());
         Assert.False(star.gameObject.activeSelf);
     }

@@ -37,10 +37,7 @@ public class LevelRuleTests : SceneTest
         var timer = Timer(manager);
         Run(1);
         Assert.Equal("00:01:04", timer.timerText.text);
-        Run(63.9f);
-        Assert.False(manager.levelFailedPanel.activeSelf);
-        Run(0.2f);
-        Assert.True(manager.levelFailedPanel.activeSelf && TimeManager.isTimerStoped);
+        After(64, () => manager.levelFailedPanel.activeSelf && TimeManager.isTimerStoped);
     }
 
     [Fact]
@@ -114,10 +111,7 @@ public class LevelRuleTests : SceneTest
         Run(3);
         Assert.False(manager.levelCompletePanel.activeSelf);
         coins[9].SendMessage("OnTriggerEnter", player);
-        Run(1.9f);
-        Assert.False(manager.levelCompletePanel.activeSelf);
-        Run(0.2f);
-        Assert.True(manager.levelCompletePanel.activeSelf);
+        After(2, () => manager.levelCompletePanel.activeSelf);
     }
 
     [Fact]
@@ -131,8 +125,7 @@ public class LevelRuleTests : SceneTest
         Run(0.02f);
         lion.SendMessage("OnCollisionEnter", new Collision(Player().gameObject));
         Assert.True(animation.IsPlaying("death"));
-        Run(2.1f);
-        Assert.True(!lion && manager.levelCompletePanel.activeSelf);
+        After(2, () => !lion && manager.levelCompletePanel.activeSelf);
     }
 
     [Fact]
@@ -159,9 +152,7 @@ public class LevelRuleTests : SceneTest
         target.SendMessage("OnTriggerEnter", passengers[2]);
         Run(0.02f);
         Assert.False(plane.isKinematic || stairs.activeSelf || camera.activeSelf);
-        Assert.True(mission.helper.activeSelf);
-        Run(3.1f);
-        Assert.False(mission.helper.activeSelf);
+        After(3, () => !mission.helper.activeSelf);
     }
 
     static planeLanding Landing(float dummyDistance)
@@ -255,10 +246,7 @@ public class LevelRuleTests : SceneTest
         Assert.False(mainCamera.activeSelf);
         Assert.True(actionCamera.activeSelf && listener.enabled);
         Assert.False(arrow.activeSelf);
-        Run(2.8f);
-        Assert.False(manager.levelCompletePanel.activeSelf);
-        Run(0.3f);
-        Assert.True(manager.levelCompletePanel.activeSelf);
+        After(3, () => manager.levelCompletePanel.activeSelf);
         Assert.Equal(0, Time.timeScale);
     }
 
@@ -305,10 +293,7 @@ public class LevelRuleTests : SceneTest
         Assert.False(car.explosion.activeSelf);
         car.gameObject.SendMessage("OnTriggerEnter", Obj("hill", "hill").AddComponent<Collider>());
         Assert.True(car.explosion.activeSelf);
-        Run(0.9f);
-        Assert.False(manager.levelFailedPanel.activeSelf);
-        Run(0.2f);
-        Assert.True(manager.levelFailedPanel.activeSelf);
+        After(1, () => manager.levelFailedPanel.activeSelf);
     }
 
     [Fact]
@@ -321,10 +306,7 @@ public class LevelRuleTests : SceneTest
         lake.AddComponent<waterFailedMission>();
         Run(0.02f);
         lake.SendMessage("OnTriggerEnter", Player());
-        Run(0.9f);
-        Assert.False(manager.levelFailedPanel.activeSelf);
-        Run(0.2f);
-        Assert.True(manager.levelFailedPanel.activeSelf);
+        After(1, () => manager.levelFailedPanel.activeSelf);
         manager.levelFailedPanel.SetActive(false);
         water.SendMessage("OnTriggerEnter", Player());
         Assert.True(manager.levelFailedPanel.activeSelf);
@@ -338,10 +320,7 @@ public class LevelRuleTests : SceneTest
         cargo.AddComponent<levelObjects>();
         Run(0.02f);
         cargo.SendMessage("OnCollisionEnter", new Collision(Obj("terrain", "terrain")));
-        Run(1.9f);
-        Assert.False(manager.levelFailedPanel.activeSelf);
-        Run(0.2f);
-        Assert.True(manager.levelFailedPanel.activeSelf);
+        After(2, () => manager.levelFailedPanel.activeSelf);
     }
 
     [Fact]

@@ -13,10 +13,7 @@ public class MenuTests : SceneTest
     public void Job01_Splash_LoadsTheStartMenuAfterFourSeconds()
     {
         Obj("splash").AddComponent<SplashManager>();
-        Run(3.9f);
-        Assert.Equal("test", Loaded);
-        Run(0.2f);
-        Assert.Equal("startMenu", Loaded);
+        After(4, () => Loaded == "startMenu");
     }
 
     [Fact]

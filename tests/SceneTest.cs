@@ -35,6 +35,15 @@ public abstract class SceneTest
 
     protected static GameObject[] Objects(int count) => System.Array.ConvertAll(new int[count], i => Obj("item"));
 
+    /// <summary>Runs frames to just short of the given seconds, where done must still be false, then just past them.</summary>
+    protected static void After(float seconds, System.Func<bool> done)
+    {
+        Run(seconds - 0.1f);
+        Assert.False(done());
+        Run(0.2f);
+        Assert.True(done());
+    }
+
     /// <summary>Runs frames of 0.02 s for the given seconds.</summary>
     protected static void Run(float seconds)
     {
