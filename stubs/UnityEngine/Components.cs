@@ -28,7 +28,6 @@ namespace UnityEngine
             float upwardsModifier, ForceMode mode)
         {
             var offset = transform.position - explosionPosition;
-            if (offset.magnitude > explosionRadius) return;
             velocity = velocity + offset.normalized * (explosionForce * (1 - offset.magnitude / explosionRadius) / mass);
         }
     }
