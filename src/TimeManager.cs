@@ -33,10 +33,10 @@ public class TimeManager : MonoBehaviour
         if (!isTimerStoped)
         {
             startTime -= Time.deltaTime;
-            // Example: 95.4 s gives minutes 1 and seconds 35.4, which rounds to 35, shown as
-            // "00:01:35".
-            float minutes = Mathf.Floor(startTime / 60);
-            float seconds = startTime % 60;
+            // Example: 95.4 s rounds to 95, which gives minutes 1 and seconds 35, shown as
+            // "00:01:35"; 59.6 s shows "00:01:00".
+            float minutes = Mathf.Floor(Mathf.Round(startTime) / 60);
+            float seconds = Mathf.Round(startTime) % 60;
             float fraction = Mathf.Round((seconds * 1));
             // Level 10 is free mode, so no countdown is displayed.
             if (PlayerPositionManager.currentLevel != 10)

@@ -11,6 +11,7 @@ public class coinDestinationMission : MonoBehaviour
     /// Static, so the count is shared by every coin in the scene.
     /// </summary>
     static int coinPicked;
+    bool picked;
 
     void Awake()
     {
@@ -61,8 +62,10 @@ public class coinDestinationMission : MonoBehaviour
     }
     void OnTriggerEnter(Collider col)
     {
-        if (PlayerPositionManager.currentLevel == 4)
+        // Each coin counts once, and only for the player.
+        if (PlayerPositionManager.currentLevel == 4 && !picked && col.CompareTag("Player"))
         {
+            picked = true;
             coinPicked++;
             Debug.Log("coinPicked" + coinPicked);
             

@@ -6,8 +6,9 @@ public class stairhide : MonoBehaviour
     void Start ()
     {
         // The stair must be active here, since the tag lookup skips inactive objects.
+        // Another stairhide may have hidden it already.
         stairs = GameObject.FindGameObjectWithTag("stair");
-        stairs.SetActive(false);
+        if (stairs != null) stairs.SetActive(false);
     }	
 	// Update is called once per frame
 	void Update ()

@@ -8,12 +8,16 @@ public class stuntCamera : MonoBehaviour
 
     public GameObject stuntCam;
     public GameObject rccCam;
+    static GameObject lastStuntCam;
 
     // Use this for initialization
     void Start ()
     {
-        // Looked up before it is deactivated, since tag lookup skips inactive objects.
+        // Looked up before it is deactivated, since tag lookup skips inactive objects; a later
+        // trigger takes the one an earlier trigger found and deactivated.
         stuntCam = GameObject.FindGameObjectWithTag("stuntCam");
+        if (stuntCam == null) stuntCam = lastStuntCam;
+        lastStuntCam = stuntCam;
         rccCam = GameObject.FindGameObjectWithTag("MainCamera");
         stuntCam.SetActive(false);
     }

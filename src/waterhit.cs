@@ -37,7 +37,8 @@ public class waterhit : MonoBehaviour
         if(col.CompareTag("water"))
         {
             waterImage.SetActive(true);
-            // Hides the overlay after 2 seconds; each entry schedules another hide.
+            // Hides the overlay 2 seconds after the latest entry.
+            CancelInvoke("waterHide");
             Invoke("waterHide", 2f);
         }
     }

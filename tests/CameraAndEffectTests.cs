@@ -48,6 +48,8 @@ public class CameraAndEffectTests : SceneTest
         var main = Obj("main camera", "MainCamera");
         var ramp = Obj("ramp");
         ramp.AddComponent<stuntCamera>();
+        var secondRamp = Obj("second ramp");
+        secondRamp.AddComponent<stuntCamera>();
         var plane = Obj("plane");
         var action = plane.AddComponent<actionCameraOfplane>();
         action.actionCamera = Obj("action camera");
@@ -65,7 +67,7 @@ public class CameraAndEffectTests : SceneTest
         Assert.False(stunt.activeSelf);
         Assert.Equal((1f, 2f, 27f), (follow.transform.position.x, follow.transform.position.y, follow.transform.position.z));
 
-        ramp.SendMessage("OnTriggerEnter", player);
+        secondRamp.SendMessage("OnTriggerEnter", player);
         plane.SendMessage("OnTriggerStay", runway);
         Assert.True(stunt.activeSelf && !main.activeSelf && !action.actionCamera.activeSelf);
         plane.SendMessage("OnTriggerExit", runway);

@@ -107,6 +107,8 @@ public class LevelRuleTests : SceneTest
         var player = Player();
         Run(0.02f);
         for (int i = 0; i < 9; i++) coins[i].SendMessage("OnTriggerEnter", player);
+        coins[0].SendMessage("OnTriggerEnter", player);
+        coins[1].SendMessage("OnTriggerEnter", Obj("rock").AddComponent<Collider>());
         Assert.Null(coins[0].GetComponent<MapMarker>());
         Run(3);
         Assert.False(manager.levelCompletePanel.activeSelf);

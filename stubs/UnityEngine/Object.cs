@@ -157,6 +157,9 @@ namespace UnityEngine
         public void Invoke(string methodName, float time) =>
             Host.invokes.Add(new Host.Pending { target = this, method = methodName, due = Host.now + time });
 
+        public void CancelInvoke(string methodName) =>
+            Host.invokes.RemoveAll(i => i.target == this && i.method == methodName);
+
         internal void Wake()
         {
             if (!awake) { awake = true; Send("Awake"); }
