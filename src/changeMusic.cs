@@ -15,7 +15,7 @@ public class changeMusic : MonoBehaviour
     {
 
         // i starts at 0, so the first clip plays; an empty array throws here.
-        song = (AudioClip)sounds[i];
+        song = sounds[i];
         currentmus.clip = song;
         currentmus.Play();
 
@@ -40,7 +40,7 @@ public class changeMusic : MonoBehaviour
         else
         {
             i = i + 1;
-            song = (AudioClip)sounds[i];
+            song = sounds[i];
             currentmus.clip = sounds[i];
             currentmus.Play();
          
