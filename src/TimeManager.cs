@@ -37,11 +37,10 @@ public class TimeManager : MonoBehaviour
             // "00:01:35"; 59.6 s shows "00:01:00".
             float minutes = Mathf.Floor(Mathf.Round(startTime) / 60);
             float seconds = Mathf.Round(startTime) % 60;
-            float fraction = Mathf.Round((seconds * 1));
             // Level 10 is free mode, so no countdown is displayed.
             if (PlayerPositionManager.currentLevel != 10)
             {
-                timerText.text = ("00:") + string.Format("{0:00}:{1:00}", minutes, fraction);
+                timerText.text = ("00:") + string.Format("{0:00}:{1:00}", minutes, seconds);
 
             }
 
