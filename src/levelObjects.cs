@@ -20,9 +20,9 @@ public class levelObjects : MonoBehaviour
     /// Fails the level two seconds after this object hits terrain; every hit schedules another
     /// fail.
     /// </summary>
-    void OnCollisionEnter(Collision terrain)
+    void OnCollisionEnter(Collision collision)
     {      
-        if (terrain.gameObject.CompareTag("terrain"))
+        if (collision.gameObject.CompareTag("terrain"))
         {
             Debug.Log("gir gya");
             Invoke("objectdropFail", 2f);
